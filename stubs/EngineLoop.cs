@@ -77,9 +77,11 @@ namespace UnityEngine
 		// sent to the trigger's own behaviours while another collider's box starts, goes on and stops overlapping it
 		static void SendTriggerMessages () {
 			List<Collider> colliders = new List<Collider>();
-			foreach (GameObject obj in objects)
-				if (obj.GetComponent<Collider>() != null)
-					colliders.Add(obj.GetComponent<Collider>());
+			foreach (GameObject obj in objects) {
+				Collider collider = obj.GetComponent<Collider>();
+				if (collider != null)
+					colliders.Add(collider);
+			}
 			HashSet<(Collider trigger, Collider other)> now = new HashSet<(Collider, Collider)>();
 			foreach (Collider trigger in colliders) {
 				if (!trigger.isTrigger)
