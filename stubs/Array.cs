@@ -1,5 +1,6 @@
 // A stand-in for the Unity engine's UnityScript runtime: its growable Array.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityScript.Lang
@@ -7,6 +8,15 @@ namespace UnityScript.Lang
 	public class Array
 	{
 		List<object> items = new List<object>();
+
+		public Array () {
+		}
+
+		// a list of a builtin array's items
+		public Array (IEnumerable builtin) {
+			foreach (object item in builtin)
+				items.Add(item);
+		}
 
 		public void Add (object value) {
 			items.Add(value);

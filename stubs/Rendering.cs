@@ -117,7 +117,9 @@ namespace UnityEngine
 	public enum RenderingPath
 	{
 		Forward,
-		DeferredLighting
+		DeferredLighting,
+		// the player settings choose the path
+		UsePlayerSettings
 	}
 
 	public class Camera : Behaviour

@@ -59,6 +59,25 @@ public class PresetTests : SceneTest
 	}
 
 	[Fact]
+	public void TheCustomPresetKeepsTheMaterialsValuesAndATransitionLeavesFromThem () {
+		Run(1);
+		Color own = new Color(0.25f, 0.5f, 0.75f, 1f);
+		water.SetColor("_SurfaceColor", own);
+		presets.waterSystemState = PRESET.custom;
+		Run(1);
+		Assert.Equal(own, water.GetColor("_SurfaceColor"));
+		Assert.Equal(1f, water.GetFloat("_AnimSpeed"));
+
+		presets.waterTargetState = PRESET.ice;
+		presets.transitionLength = 0.5f;
+		presets.transitionPreset = true;
+		Run(16);
+		Assert.Equal(PresetColor(PRESET.ice, "_SurfaceColor").r, water.GetColor("_SurfaceColor").r, 5);
+		Assert.Equal(PRESET.ice, presets.waterSystemState);
+		Assert.False(scene.surface.GetComponent<Collider>().isTrigger);
+	}
+
+	[Fact]
 	public void PublishLogsThePresetAsTheMaterialHoldsItOnce () {
 		Run(1);
 		water.SetColor("_FoamColor", new Color(0.25f, 0.5f, 0.75f, 1f));

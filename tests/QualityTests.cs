@@ -41,9 +41,11 @@ public class QualityTests : SceneTest
 		Assert.Equal("Suimono/effect_refractionViewDepthBasic", ShaderOf(scene.refractPlane));
 	}
 
-	[Fact]
-	public void TheSurfaceSetsItsOwnShader () {
-		scene.mainCamera.GetComponent<Camera>().renderingPath = RenderingPath.DeferredLighting;
+	[Theory]
+	[InlineData(RenderingPath.DeferredLighting)]
+	[InlineData(RenderingPath.UsePlayerSettings)]
+	public void TheSurfaceSetsItsOwnShader (RenderingPath path) {
+		scene.mainCamera.GetComponent<Camera>().renderingPath = path;
 		Run(1);
 		Assert.Equal("Suimono/water_full", ShaderOf(scene.surface));
 	}

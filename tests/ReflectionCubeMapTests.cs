@@ -13,12 +13,12 @@ public class ReflectionCubeMapTests : SceneTest
 	public void RendersTheCubemapAboveTheMainCameraAndAgainWhenAsked () {
 		scene.surface.transform.position = new Vector3(0, 1, 0);
 		reflection.cameraHeight = 3f;
-		reflection.clipDistance = 0.5f;
 		Run(1);
 		Assert.Equal(1024, ((Cubemap)water.GetTexture("_CubeTex2")).width);
 		Transform cubemapCamera = GameObject.Find("CubemapCamera").transform;
 		Assert.Equal(new Vector3(0, 4, -10), cubemapCamera.position);
-		Assert.Equal(0.5f, cubemapCamera.GetComponent<Camera>().nearClipPlane);
+		Assert.Equal(reflection.clipDistance, cubemapCamera.GetComponent<Camera>().farClipPlane);
+		Assert.True(cubemapCamera.GetComponent<Camera>().nearClipPlane < reflection.clipDistance);
 		Assert.False(reflection.updateCubemap);
 
 		scene.mainCamera.transform.position = new Vector3(7, 2, 3);

@@ -44,6 +44,15 @@ public class SplashTests : SceneTest
 	}
 
 	[Fact]
+	public void AColliderWithoutARigidbodyInTheWaterIsLeftOut () {
+		GameObject post = new GameObject("pier_post", typeof(Collider));
+		post.transform.position = new Vector3(-5, 0, -5);
+		EnterTheWater(new Vector3(2, 0, 0));
+		Output(() => Run(17));
+		Assert.Equal(new int[] { 1, 1, 10, 40 }, Counts());
+	}
+
+	[Fact]
 	public void ASlowBodyOnlyRipples () {
 		handler.rippleSensitivity = 0.05f;
 		EnterTheWater(new Vector3(0.1f, 0, 0));

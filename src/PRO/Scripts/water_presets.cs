@@ -4019,6 +4019,27 @@ public class water_presets : MonoBehaviour {
 			
 		}
 		
+		//custom keeps the values that the material holds
+		if ((pSet == PRESET.custom))
+		{
+			if ((pSetting == "collider"))
+			{
+				return GetComponent<Collider>().isTrigger;
+			}
+			
+			if ((pSetting == "_HeightMap") || (pSetting == "_HeightMap2") || (pSetting == "_FoamTex"))
+			{
+				return GetComponent<Renderer>().sharedMaterial.GetTextureScale(pSetting);
+			}
+			
+			if (pSetting.Contains("Color") && (pSetting != "_IlluminColor"))
+			{
+				return GetComponent<Renderer>().sharedMaterial.GetColor(pSetting);
+			}
+			
+			return GetComponent<Renderer>().sharedMaterial.GetFloat(pSetting);
+		}
+		
 		return null;
 	}
 }

@@ -50,7 +50,7 @@ public class water_quality : MonoBehaviour
 			setShader = shaderReflRefr;
 		if(showReflection && showRefraction && showDepthVolume && setCamera.GetComponent<Camera>().renderingPath == RenderingPath.Forward)
 			setShader = shaderFullFwd;
-		if(showReflection && showRefraction && showDepthVolume && setCamera.GetComponent<Camera>().renderingPath == RenderingPath.DeferredLighting)
+		if(showReflection && showRefraction && showDepthVolume && setCamera.GetComponent<Camera>().renderingPath != RenderingPath.Forward)
 			setShader = shaderFull;
 		//Set materials to a different shader depending on set options in the watermodule editor (ONLY FOR STAND ALONE)
 		//Stop auto shader set if mode is set to legacy

@@ -61,8 +61,8 @@ public class water_reflectionCubeMap : MonoBehaviour
 			
 			tempCam.transform.position = Camera.main.transform.position;
 			tempCam.transform.position = new Vector3(tempCam.transform.position.x, (transform.position.y+cameraHeight), tempCam.transform.position.z);
-			tempCam.GetComponent<Camera>().farClipPlane = Camera.main.GetComponent<Camera>().farClipPlane;
-			tempCam.GetComponent<Camera>().nearClipPlane = clipDistance;
+			tempCam.GetComponent<Camera>().nearClipPlane = Camera.main.GetComponent<Camera>().nearClipPlane;
+			tempCam.GetComponent<Camera>().farClipPlane = clipDistance;
 		
 			if (renderInStep){
 				int faceToRender = Time.frameCount % 6;

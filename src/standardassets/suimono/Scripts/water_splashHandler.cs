@@ -60,6 +60,9 @@ public class water_splashHandler : MonoBehaviour
 			if(CurrentColliders[i] == null) {
 				CurrentCollider.RemoveAt(i);
 				CurrentColliders = CurrentCollider.ToBuiltin(typeof(Collider)) as Collider[];
+				objectRingsTimes = new UnityScript.Lang.Array(objectRingsTime);
+				objectRingsTimes.RemoveAt(i);
+				objectRingsTime = objectRingsTimes.ToBuiltin(typeof(float)) as float[];
 			}else{
 				//setting up ripple counter	
 				bool doRings = false;
@@ -83,7 +86,7 @@ public class water_splashHandler : MonoBehaviour
 				
 				//modify the defaults if the particlescript is attached
 				if(CurrentColliders[i].gameObject.GetComponent(typeof (object_splashEffects)) != null){
-					playSplashes = object_splashEffects.setSplashRingsTimer;
+					playSplashes = ((object_splashEffects)CurrentColliders[i].gameObject.GetComponent(typeof (object_splashEffects))).setSplashRingsTimer;
 					setScale = ((object_splashEffects)CurrentColliders[i].gameObject.GetComponent(typeof (object_splashEffects))).splashRingsSize;
 					
 					if(((object_splashEffects)CurrentColliders[i].gameObject.GetComponent(typeof (object_splashEffects))).splashRingsRotation != 0)
@@ -136,7 +139,12 @@ public class water_splashHandler : MonoBehaviour
 
 	public virtual void  OnTriggerEnter ( Collider other  ){
 
+		//only bodies with a rigidbody make ripples and splashes
+		if(other.GetComponent<Rigidbody>() == null)
+			return;
 		CurrentCollider.Add(other);
+		//keep the timers of the objects already in the water
+		objectRingsTimes = new UnityScript.Lang.Array(objectRingsTime);
 		objectRingsTimes.Add(0.0f);
 		objectRingsTime = objectRingsTimes.ToBuiltin(typeof(float)) as float[];
 		CurrentColliders = CurrentCollider.ToBuiltin(typeof(Collider)) as Collider[];
@@ -150,6 +158,13 @@ public class water_splashHandler : MonoBehaviour
 
 	public virtual void  OnTriggerExit ( Collider other  ){
 
+		//drop the timer of the leaving object with its collider
+		int slot = System.Array.IndexOf(CurrentColliders, other);
+		if(slot >= 0){
+			objectRingsTimes = new UnityScript.Lang.Array(objectRingsTime);
+			objectRingsTimes.RemoveAt(slot);
+			objectRingsTime = objectRingsTimes.ToBuiltin(typeof(float)) as float[];
+		}
 		CurrentCollider.Remove(other);
 		CurrentColliders = CurrentCollider.ToBuiltin(typeof(Collider)) as Collider[];
 	}
