@@ -318,10 +318,10 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.043137256056071);
+					return new Color(0.50196081399918F,
+									    0.50196081399918F,
+									    0.50196081399918F,
+									    0.043137256056071F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -374,10 +374,10 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor"))
 				{
-					return new Color((float)0.35820898413658,
-									    (float)0.35820898413658,
-									    (float)0.35820898413658,
-									    (float)1);
+					return new Color(0.35820898413658F,
+									    0.35820898413658F,
+									    0.35820898413658F,
+									    1);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -390,7 +390,7 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -514,9 +514,9 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.50196081399918,
+					return new Color(0.50196081399918F,
+									    0.50196081399918F,
+									    0.50196081399918F,
 									    0.1098039F);
 				}
 				
@@ -546,9 +546,9 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_DistColor"))
 				{
-					return new Color((float)0.18039216101169586,
-									    (float)0.27450981736183167,
-									    (float)0.43137255311012268,
+					return new Color(0.18039216101169586F,
+									    0.27450981736183167F,
+									    0.43137255311012268F,
 									    0.1960784F);
 				}
 				
@@ -570,23 +570,23 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor"))
 				{
-					return new Color((float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.50196081399918,
+					return new Color(0.50196081399918F,
+									    0.50196081399918F,
+									    0.50196081399918F,
 									    0.5411765F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
 				{
 					return new Color(0.6313726F,
-									    (float)0.70196080207824707,
-									    (float)0.7686274647712708,
+									    0.70196080207824707F,
+									    0.7686274647712708F,
 									    0.3411765F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -713,7 +713,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5215687F,
 									    0.5215687F,
 									    0.5215687F,
-									    (float)0.52549022436142);
+									    0.52549022436142F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -742,9 +742,9 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_DistColor"))
 				{
-					return new Color((float)0.082352943718433,
-									    (float)0.14509804546833,
-									    (float)0.17254902422428,
+					return new Color(0.082352943718433F,
+									    0.14509804546833F,
+									    0.17254902422428F,
 									    0.1647059F);
 				}
 				
@@ -766,7 +766,7 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor"))
 				{
-					return new Color((float)1,
+					return new Color(1,
 									    0.358209F,
 									    0.358209F,
 									    0.372549F);
@@ -782,7 +782,7 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -909,7 +909,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0,
 									    0.2155306F,
 									    0.5223881F,
-									    (float)0.039215686917305);
+									    0.039215686917305F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -941,7 +941,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.3159389F,
 									    0.4560707F,
 									    0.6940298F,
-									    (float)0.015686275437474);
+									    0.015686275437474F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -978,7 +978,7 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -1113,7 +1113,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0,
 									    1,
 									    0.4965036F,
-									    (float)0.20784313976764);
+									    0.20784313976764F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -1129,7 +1129,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5522388F,
 									    1,
 									    0.9436384F,
-									    (float)0.411764711141586);
+									    0.411764711141586F);
 				}
 				
 				if ((pSetting == "_DistColor"))
@@ -1137,7 +1137,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.08543106F,
 									    0.3758709F,
 									    0.4402985F,
-									    (float)0.2235294);
+									    0.2235294F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -1161,7 +1161,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.3998538F,
 									    1,
 									    0.141791F,
-									    (float)0.43137255311012268);
+									    0.43137255311012268F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -1174,7 +1174,7 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -1309,7 +1309,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.6549342F,
 									    0.7945763F,
 									    0.8955224F,
-									    (float)0.36078432202339);
+									    0.36078432202339F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -1333,7 +1333,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.6791044F,
 									    0.6791044F,
 									    0.6791044F,
-									    (float)0.17647059261799);
+									    0.17647059261799F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -1341,7 +1341,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.8358209F,
 									    0.9380023F,
 									    1,
-									    (float)0.72156864404678);
+									    0.72156864404678F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -1357,7 +1357,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0,
 									    1,
 									    0.9160838F,
-									    (float)0.64313727617264);
+									    0.64313727617264F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -1365,12 +1365,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.2958343F,
 									    0.462241F,
 									    0.619403F,
-									    (float)0.30980393290519);
+									    0.30980393290519F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -1494,17 +1494,17 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.027450980618596);
+					return new Color(0.50196081399918F,
+									    0.50196081399918F,
+									    0.50196081399918F,
+									    0.027450980618596F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
 				{
-					return new Color((float)1,
-									    (float)1,
-									    (float)1,
+					return new Color(1,
+									    1,
+									    1,
 									    0);
 				}
 				
@@ -1521,7 +1521,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.1492537F,
 									    0.1283791F,
 									    0,
-									    (float)0.29803922772408);
+									    0.29803922772408F);
 				}
 				
 				if ((pSetting == "_DistColor"))
@@ -1529,7 +1529,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.2944813F,
 									    0.3134328F,
 									    0.138004F,
-									    (float)0.29411765933036);
+									    0.29411765933036F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -1537,7 +1537,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5024208F,
 									    0.5298507F,
 									    0.2846959F,
-									    (float)0.36862745881080);
+									    0.36862745881080F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -1553,7 +1553,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.3059701F,
 									    0.6214381F,
 									    1,
-									    (float)0.47450980544090);
+									    0.47450980544090F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -1561,12 +1561,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5597015F,
 									    0.5120326F,
 									    0.3466808F,
-									    (float)0.16862745583057);
+									    0.16862745583057F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -1690,10 +1690,10 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.30588236451149,
-									    (float)0.33725491166115,
-									    (float)0.078431375324726,
-									    (float)0.89411765336990);
+					return new Color(0.30588236451149F,
+									    0.33725491166115F,
+									    0.078431375324726F,
+									    0.89411765336990F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -1717,15 +1717,15 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.1492537F,
 									    0.1283791F,
 									    0,
-									    (float)0.33725491166115);
+									    0.33725491166115F);
 				}
 				
 				if ((pSetting == "_DistColor"))
 				{
-					return new Color((float)0.61568629741669,
-									    (float)0.72941178083420,
-									    (float)0.98823529481888,
-									    (float)0.039215687662363);
+					return new Color(0.61568629741669F,
+									    0.72941178083420F,
+									    0.98823529481888F,
+									    0.039215687662363F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -1733,7 +1733,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.6940298F,
 									    0.6211022F,
 									    0.4350635F,
-									    (float)0.45490199327469);
+									    0.45490199327469F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -1762,7 +1762,7 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -1886,10 +1886,10 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.22352941334248,
-									    (float)0.22352941334248,
-									    (float)0.22352941334248,
-									    (float)0.89411765336990);
+					return new Color(0.22352941334248F,
+									    0.22352941334248F,
+									    0.22352941334248F,
+									    0.89411765336990F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -1902,9 +1902,9 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_DepthColor"))
 				{
-					return new Color((float)0.40000000596046,
-									    (float)0.37254899740219,
-									    (float)0.25490197539329,
+					return new Color(0.40000000596046F,
+									    0.37254899740219F,
+									    0.25490197539329F,
 									    1);
 				}
 				
@@ -1913,14 +1913,14 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.1492537F,
 									    0.1283791F,
 									    0,
-									    (float)0.33725491166115);
+									    0.33725491166115F);
 				}
 				
 				if ((pSetting == "_DistColor"))
 				{
-					return new Color((float)0.49411764740944,
-									    (float)0.48235294222832,
-									    (float)0.36078432202339,
+					return new Color(0.49411764740944F,
+									    0.48235294222832F,
+									    0.36078432202339F,
 									    1);
 				}
 				
@@ -1929,7 +1929,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.9179105F,
 									    0.8883611F,
 									    0.7809089F,
-									    (float)0.56470590829849);
+									    0.56470590829849F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -1945,7 +1945,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5F,
 									    0.7134342F,
 									    1,
-									    (float)0.57647061347961);
+									    0.57647061347961F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -1958,7 +1958,7 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -2082,10 +2082,10 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.36862745881080,
+					return new Color(0.36862745881080F,
 									    0.427451F,
-									    (float)0.56078433990479,
-									    (float)1);
+									    0.56078433990479F,
+									    1);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -2093,7 +2093,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.1777679F,
 									    0.5671642F,
 									    0.5486474F,
-									    (float)0.09411764889955);
+									    0.09411764889955F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -2109,15 +2109,15 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.6093526F,
 									    0.8358209F,
 									    0.4678102F,
-									    (float)0.43137255311012268);
+									    0.43137255311012268F);
 				}
 				
 				if ((pSetting == "_DistColor"))
 				{
-					return new Color((float)0.21960784494877,
+					return new Color(0.21960784494877F,
 									    0.448101F,
-									    (float)0.94509804248810,
-									    (float)0.13333334028721);
+									    0.94509804248810F,
+									    0.13333334028721F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -2125,7 +2125,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5591941F,
 									    0.858209F,
 									    0.3906772F,
-									    (float)0.20000000298023);
+									    0.20000000298023F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -2149,12 +2149,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.3163288F,
 									    0.5616837F,
 									    0.5970149F,
-									    (float)0.30588236451149);
+									    0.30588236451149F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -2278,10 +2278,10 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.36862745881080,
+					return new Color(0.36862745881080F,
 									    0.427451F,
 									    0.5607843F,
-									    (float)1);
+									    1);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -2289,7 +2289,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.4440823F,
 									    0.5671642F,
 									    0.1777679F,
-									    (float)0.07843137532473);
+									    0.07843137532473F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -2297,7 +2297,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.3461919F,
 									    0.5298507F,
 									    0.2095678F,
-									    (float)0.72941178083420);
+									    0.72941178083420F);
 				}
 				
 				if ((pSetting == "_EdgeColor"))
@@ -2305,7 +2305,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.6093526F,
 									    0.8358209F,
 									    0.4678102F,
-									    (float)0.43137255311012268);
+									    0.43137255311012268F);
 				}
 				
 				if ((pSetting == "_DistColor"))
@@ -2313,7 +2313,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5373135F,
 									    0.5164891F,
 									    0.04410782F,
-									    (float)0.22745098173618);
+									    0.22745098173618F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -2321,7 +2321,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.4874136F,
 									    0.6567164F,
 									    0.3381599F,
-									    (float)0.40392157435417);
+									    0.40392157435417F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -2337,7 +2337,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.7313433F,
 									    0.3091954F,
 									    0,
-									    (float)0.41960784792900);
+									    0.41960784792900F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -2345,12 +2345,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5522388F,
 									    0.5946441F,
 									    1,
-									    (float)0.07843137532473);
+									    0.07843137532473F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -2474,10 +2474,10 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.17254902422428,
-									    (float)0.36470589041710,
-									    (float)0.49803921580315,
-									    (float)0.031372550129890);
+					return new Color(0.17254902422428F,
+									    0.36470589041710F,
+									    0.49803921580315F,
+									    0.031372550129890F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -2501,7 +2501,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.7622372F,
 									    1,
 									    0,
-									    (float)0.33333334326744);
+									    0.33333334326744F);
 				}
 				
 				if ((pSetting == "_DistColor"))
@@ -2509,7 +2509,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.2073959F,
 									    0.5369739F,
 									    0.5671642F,
-									    (float)0.13725490868092);
+									    0.13725490868092F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -2517,7 +2517,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.4342281F,
 									    0.8432836F,
 									    0.587624F,
-									    (float)0.30588236451149);
+									    0.30588236451149F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -2541,12 +2541,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.2390845F,
 									    0.4270009F,
 									    0.6044776F,
-									    (float)0.25882354378700);
+									    0.25882354378700F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -2670,10 +2670,10 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0,
+					return new Color(0,
 									    1,
 									    0.07692337F,
-									    (float)0.070588238537312);
+									    0.070588238537312F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -2705,7 +2705,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.00540209F,
 									    0.7238806F,
 									    0.1712048F,
-									    (float)0.26666668057442);
+									    0.26666668057442F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -2737,12 +2737,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.4443555F,
 									    1,
 									    0,
-									    (float)0.60000002384186);
+									    0.60000002384186F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -2866,7 +2866,7 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.85882353782654,
+					return new Color(0.85882353782654F,
 									    0.5215687F,
 									    0.2156863F,
 									    0);
@@ -2877,7 +2877,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(1,
 									    0.434965F,
 									    0,
-									    (float)0.9450980424881);
+									    0.9450980424881F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -2922,9 +2922,9 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor"))
 				{
-					return new Color((float)0.85490196943283,
-									    (float)0.50196081399918,
-									    (float)0.20784313976764,
+					return new Color(0.85490196943283F,
+									    0.50196081399918F,
+									    0.20784313976764F,
 									    1);
 				}
 				
@@ -2933,12 +2933,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.6313726F,
 									    0.7019608F,
 									    0.7686275F,
-									    (float)0.5137255191802979);
+									    0.5137255191802979F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -3062,7 +3062,7 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.85882353782654,
+					return new Color(0.85882353782654F,
 									    0.5215687F,
 									    0.2156863F,
 									    0);
@@ -3073,7 +3073,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(1,
 									    0.434965F,
 									    0,
-									    (float)0.19607843458652);
+									    0.19607843458652F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -3094,9 +3094,9 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_DistColor"))
 				{
-					return new Color((float)0,
-									    (float)0,
-									    (float)0,
+					return new Color(0,
+									    0,
+									    0,
 									    0);
 				}
 				
@@ -3118,23 +3118,23 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor"))
 				{
-					return new Color((float)0,
-									    (float)0,
-									    (float)0,
+					return new Color(0,
+									    0,
+									    0,
 									    0);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
 				{
-					return new Color((float)0,
-									    (float)0,
-									    (float)0,
+					return new Color(0,
+									    0,
+									    0,
 									    0);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -3243,7 +3243,7 @@ public class water_presets : MonoBehaviour {
 			
 			if ((pSetting == "_HeightMap2"))
 			{
-				return new Vector2((float)0.1,(float)0.1);
+				return new Vector2(0.1F,0.1F);
 			}
 			
 			if ((pSetting == "_FoamTex"))
@@ -3258,7 +3258,7 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.85882353782654,
+					return new Color(0.85882353782654F,
 									    0.5215687F,
 									    0.2156863F,
 									    0);
@@ -3277,7 +3277,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(1,
 									    0.3146854F,
 									    0,
-									    (float)0.5058823823928800);
+									    0.5058823823928800F);
 				}
 				
 				if ((pSetting == "_EdgeColor"))
@@ -3290,9 +3290,9 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_DistColor"))
 				{
-					return new Color((float)0,
-									    (float)0,
-									    (float)0,
+					return new Color(0,
+									    0,
+									    0,
 									    0);
 				}
 				
@@ -3301,7 +3301,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.2761194F,
 									    0.162196F,
 									    0,
-									    (float)0.52549022436142);
+									    0.52549022436142F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -3314,23 +3314,23 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_ReflColor"))
 				{
-					return new Color((float)0,
-									    (float)0,
-									    (float)0,
+					return new Color(0,
+									    0,
+									    0,
 									    0);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
 				{
-					return new Color((float)0,
-									    (float)0,
-									    (float)0,
+					return new Color(0,
+									    0,
+									    0,
 									    0);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -3457,7 +3457,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.07006016F,
 									    0.09349736F,
 									    0.1268657F,
-									    (float)0.10980392247439);
+									    0.10980392247439F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
@@ -3465,7 +3465,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0,
 									    0,
 									    0,
-									    (float)0.12549020349979);
+									    0.12549020349979F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -3513,7 +3513,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.7164179F,
 									    0.7164179F,
 									    0.7164179F,
-									    (float)0.65882354974747);
+									    0.65882354974747F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -3521,12 +3521,12 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.3214524F,
 									    0.385265F,
 									    0.3880597F,
-									    (float)0.117647059261799);
+									    0.117647059261799F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
-					return new Color((float)0.56,(float)0.674,(float)0.749,(float)0.52);
+					return new Color(0.56F,0.674F,0.749F,0.52F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -3650,7 +3650,7 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.85882353782654,
+					return new Color(0.85882353782654F,
 									    0.5215687F,
 									    0.2156863F,
 									    0);
@@ -3658,10 +3658,10 @@ public class water_presets : MonoBehaviour {
 				
 				if ((pSetting == "_SurfaceColor"))
 				{
-					return new Color((float)0.0820895507931709,
-									    (float)0,
+					return new Color(0.0820895507931709F,
 									    0,
-									    (float)0.45490199327469);
+									    0,
+									    0.45490199327469F);
 				}
 				
 				if ((pSetting == "_DepthColor"))
@@ -3676,23 +3676,23 @@ public class water_presets : MonoBehaviour {
 				{
 					return new Color(1,
 									    0.3986021F,
-									    (float)0,
+									    0,
 									    1);
 				}
 				
 				if ((pSetting == "_DistColor"))
 				{
 					return new Color(1,
-									    (float)0,
-									    (float)0,
-									    (float)0.5333334207534790);
+									    0,
+									    0,
+									    0.5333334207534790F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
 				{
 					return new Color(0,
-									    (float)0,
-									    (float)0,
+									    0,
+									    0,
 									    1);
 				}
 				
@@ -3717,15 +3717,15 @@ public class water_presets : MonoBehaviour {
 					return new Color(1,
 									    0.04195804F,
 									    0,
-									    (float)0.81568628549576);
+									    0.81568628549576F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
 				{
 					return new Color(1,
 									    0.3356643F,
-									    (float)0,
-									    (float)0.40392157435417);
+									    0,
+									    0.40392157435417F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
@@ -3849,17 +3849,17 @@ public class water_presets : MonoBehaviour {
 			
 				if ((pSetting == "_SpecColor"))
 				{
-					return new Color((float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.50196081399918,
-									    (float)0.027450980618596);
+					return new Color(0.50196081399918F,
+									    0.50196081399918F,
+									    0.50196081399918F,
+									    0.027450980618596F);
 				}
 				
 				if ((pSetting == "_SurfaceColor"))
 				{
-					return new Color((float)1,
-									    (float)1,
-									    (float)1,
+					return new Color(1,
+									    1,
+									    1,
 									    0);
 				}
 				
@@ -3884,7 +3884,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.7241383F,
 									    1,
 									    0,
-									    (float)0.2941176891326900);
+									    0.2941176891326900F);
 				}
 				
 				if ((pSetting == "_FoamColor"))
@@ -3892,7 +3892,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5024208F,
 									    0.5298507F,
 									    0.2846959F,
-									    (float)0.36862745881080);
+									    0.36862745881080F);
 				}
 				
 				if ((pSetting == "_FogColor"))
@@ -3908,7 +3908,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.3059701F,
 									    0.6214381F,
 									    1,
-									    (float)0.47450980544090);
+									    0.47450980544090F);
 				}
 				
 				if ((pSetting == "_ReflColor2"))
@@ -3916,7 +3916,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.5373135F,
 									    0.5373135F,
 									    0.5373135F,
-									    (float)0.16862745583057);
+									    0.16862745583057F);
 				}
 				
 				if ((pSetting == "_ReflColor3"))
@@ -3924,7 +3924,7 @@ public class water_presets : MonoBehaviour {
 					return new Color(0.7089552F,
 									    0.7089552F,
 									    0.7089552F,
-									    (float)0.52156865596771);
+									    0.52156865596771F);
 				}
 			
 			if ((pSetting == "_ReflDist"))
