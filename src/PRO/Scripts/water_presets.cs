@@ -126,17 +126,17 @@ public class water_presets : MonoBehaviour {
 			
 			//collider set
 			pString = RuntimeServices.op_Addition(pString, "\t//collider set\n");
-            string temp1 = "false";
+            string isTriggerText = "false";
 			
 			if ((GetComponent<Collider>() != null))
 			{
 				if (GetComponent<Collider>().isTrigger)
 				{
-					temp1 = "true";
+					isTriggerText = "true";
 				}
 			}
 			
-			pString = RuntimeServices.op_Addition(pString, RuntimeServices.op_Addition(RuntimeServices.op_Addition("\tif(pSetting == \"collider\") return ", temp1), ";\n"));
+			pString = RuntimeServices.op_Addition(pString, RuntimeServices.op_Addition(RuntimeServices.op_Addition("\tif(pSetting == \"collider\") return ", isTriggerText), ";\n"));
 
 			//UV set ==================================
 			pString = RuntimeServices.op_Addition(pString, "\t//set UVs\n");
