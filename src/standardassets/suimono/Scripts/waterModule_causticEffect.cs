@@ -43,11 +43,10 @@ public class waterModule_causticEffect : MonoBehaviour
 			else
 				setTex = causticTexture;
 			
-		    Component[] projectors = null;   
-		    projectors = GetComponentsInChildren(typeof(Projector));
-		    foreach(Projector Projectors in projectors){
-			    Projectors.material.SetTexture("_FalloffTex", setTex);
-				Projectors.ignoreLayers = ignoreTheseLayers.value;
+		    Component[] projectors = GetComponentsInChildren(typeof(Projector));
+		    foreach(Projector projector in projectors){
+			    projector.material.SetTexture("_FalloffTex", setTex);
+				projector.ignoreLayers = ignoreTheseLayers.value;
 			}
 			
 			if(currentSpeed != animationSpeed){
@@ -61,14 +60,13 @@ public class waterModule_causticEffect : MonoBehaviour
 
 		if(enabled && animationSpeed > 0){
 		    
-		    Component[] projectors = null;   
-		    projectors = GetComponentsInChildren(typeof(Projector));
-		    foreach(Projector Projectors in projectors){
+		    Component[] projectors = GetComponentsInChildren(typeof(Projector));
+		    foreach(Projector projector in projectors){
 		    
-				Projectors.material.SetTexture("_ShadowTex",causticFrames[frameIndex]);
+				projector.material.SetTexture("_ShadowTex",causticFrames[frameIndex]);
 				ScaleFactor = 1f;
 
-				Projectors.material.SetTextureScale("_ShadowTex", new Vector2(baseSize*ScaleFactor,baseSize*ScaleFactor));
+				projector.material.SetTextureScale("_ShadowTex", new Vector2(baseSize*ScaleFactor,baseSize*ScaleFactor));
 		    }	    	    	    
 		
 			frameIndex++;
