@@ -126,8 +126,7 @@ public class waterModule_quality : MonoBehaviour
 
 		if(enabled){
 		
-		    Component[] myRenderers = null;   
-		    myRenderers = GetComponentsInChildren(typeof(Renderer));
+		    Component[] myRenderers = GetComponentsInChildren(typeof(Renderer));
 		    foreach(Renderer myRenderer in myRenderers){
 				//particle systems are handled separately
 				if(myRenderer.gameObject.GetComponent(typeof (ParticleSystem)) == null){

@@ -71,10 +71,8 @@ public class water_splashHandler : MonoBehaviour
 				float setRotation = Random.Range(0f, 359f);
 				Vector3 direction = CurrentColliders[i].gameObject.GetComponent<Rigidbody>().velocity;
 				if(Mathf.Abs(direction.x) >= rippleSensitivity || Mathf.Abs(direction.z) >= rippleSensitivity) {
- 				    GameObject pointer = null;
- 				    GameObject detector = null;
- 				    pointer = new GameObject("tempPointer");
- 				    detector = new GameObject("tempDetector");
+ 				    GameObject pointer = new GameObject("tempPointer");
+ 				    GameObject detector = new GameObject("tempDetector");
  				    pointer.transform.position = CurrentColliders[i].transform.position + CurrentColliders[i].transform.GetComponent<Rigidbody>().velocity * 10;
  				    detector.transform.position = CurrentColliders[i].transform.position;
  				    detector.transform.LookAt(pointer.transform.position);
@@ -100,19 +98,18 @@ public class water_splashHandler : MonoBehaviour
 					objectRingsTime[i] = 0;
 					
 					//emitter
-					Collider object2 = CurrentColliders[i];
-					Vector3 objPosition = object2.transform.position;
+					Vector3 objPosition = CurrentColliders[i].transform.position;
 					objPosition.y = transform.position.y+0.01f;
 					
 					//get the real world choords
 					int layerMask = (1 << 4);
-				    RaycastHit hit2;
+				    RaycastHit hit;
 					Vector3 sphereStart = new Vector3(objPosition.x, objPosition.y+5000, objPosition.z);
 					  
-					if (Physics.Raycast(sphereStart, -Vector3.up, out hit2, 10000, layerMask)){
+					if (Physics.Raycast(sphereStart, -Vector3.up, out hit, 10000, layerMask)){
 						
-						if(hit2.transform.gameObject.layer == 4 && hit2.transform == transform)
-							objPosition.y = hit2.point.y +0.01f;
+						if(hit.transform.gameObject.layer == 4 && hit.transform == transform)
+							objPosition.y = hit.point.y +0.01f;
 					}
 					
 					float splashScale = CurrentColliders[i].gameObject.transform.localScale.x;
