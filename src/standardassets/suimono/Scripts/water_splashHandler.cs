@@ -60,9 +60,7 @@ public class water_splashHandler : MonoBehaviour
 			if(CurrentColliders[i] == null) {
 				CurrentCollider.RemoveAt(i);
 				CurrentColliders = CurrentCollider.ToBuiltin(typeof(Collider)) as Collider[];
-				objectRingsTimes = new UnityScript.Lang.Array(objectRingsTime);
-				objectRingsTimes.RemoveAt(i);
-				objectRingsTime = objectRingsTimes.ToBuiltin(typeof(float)) as float[];
+				RemoveRingsTime(i);
 			}else{
 				//setting up ripple counter	
 				bool doRings = false;
@@ -157,12 +155,16 @@ public class water_splashHandler : MonoBehaviour
 
 		//drop the timer of the leaving object with its collider
 		int slot = System.Array.IndexOf(CurrentColliders, other);
-		if(slot >= 0){
-			objectRingsTimes = new UnityScript.Lang.Array(objectRingsTime);
-			objectRingsTimes.RemoveAt(slot);
-			objectRingsTime = objectRingsTimes.ToBuiltin(typeof(float)) as float[];
-		}
+		if(slot >= 0)
+			RemoveRingsTime(slot);
 		CurrentCollider.Remove(other);
 		CurrentColliders = CurrentCollider.ToBuiltin(typeof(Collider)) as Collider[];
+	}
+
+	//drop one slot's ring timer, keeping the others' times
+	void RemoveRingsTime ( int slot ){
+		objectRingsTimes = new UnityScript.Lang.Array(objectRingsTime);
+		objectRingsTimes.RemoveAt(slot);
+		objectRingsTime = objectRingsTimes.ToBuiltin(typeof(float)) as float[];
 	}
 }
